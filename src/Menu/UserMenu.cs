@@ -83,14 +83,14 @@ namespace FunctionsManager.Menu
         }
 
         /// <summary>
-        /// A root element not named UserMenu leaves Groups empty rather than failing.
+        /// A root element not named UserMenu, or an empty one, leaves Groups empty rather than failing.
         /// </summary>
         public void ReadXml( XmlReader reader )
         {
             Groups.Clear();
 
             reader.MoveToContent();
-            if(reader.LocalName.Equals( "UserMenu" ) == true )
+            if(reader.LocalName.Equals( "UserMenu" ) == true && !reader.IsEmptyElement )
             {
                 UserMenuGroup umg;        
                 do
