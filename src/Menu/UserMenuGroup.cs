@@ -35,12 +35,14 @@ namespace FunctionsManager.Menu
 
         /// <summary>
         /// Expects the reader on the UserMenuGroup start element; stops at the next node of that
-        /// name, its end tag.
+        /// name, its end tag, or at once on an empty element, saved with no subgroups.
         /// </summary>
         public void ReadXml( XmlReader reader )
         {
             SubGroups.Clear();
             DisplayName = reader.GetAttribute( "DisplayName" );
+            if ( reader.IsEmptyElement )
+                return;
 
             UserMenuSubGroup ums;
             do

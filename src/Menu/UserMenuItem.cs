@@ -157,6 +157,8 @@ namespace FunctionsManager.Menu
             // A missing attribute gives null, which clears MenuFunction.
             FunctionName   = reader.GetAttribute( "FunctionName" );
             DisplayName    = reader.GetAttribute( "DisplayName" );
+            string itemType = reader.GetAttribute( "MenuItemType" );
+            MenuItemType   = itemType != null ? (MenuItemType)Enum.Parse( typeof( MenuItemType ), itemType ) : MenuItemType.PortraitSmallMenuItem;
         }
 
         /// <summary>
@@ -187,6 +189,10 @@ namespace FunctionsManager.Menu
 
             writer.WriteStartAttribute( "DisplayName" );
             writer.WriteString( DisplayName );
+            writer.WriteEndAttribute();
+
+            writer.WriteStartAttribute( "MenuItemType" );
+            writer.WriteString( MenuItemType.ToString() );
             writer.WriteEndAttribute();
 
             writer.WriteEndElement();

@@ -35,12 +35,14 @@ namespace FunctionsManager.Menu
 
         /// <summary>
         /// Expects the reader on the UserMenuSubGroup start element and reads until a node of that
-        /// name is reached again, its end tag.
+        /// name is reached again, its end tag; an empty element, saved with no items, ends there.
         /// </summary>
         public void ReadXml( XmlReader reader )
         {
             Items.Clear();
             DisplayName = reader.GetAttribute( "DisplayName" );
+            if ( reader.IsEmptyElement )
+                return;
 
             UserMenuItem umi;
             do

@@ -39,9 +39,18 @@ namespace FunctionsManager.Tests
             string xml = new UserMenu().Serialize();
             Assert.Equal( "UserMenu", XDocument.Parse( xml ).Root.Name.LocalName );
 
+            Assert.Empty( ( await LoadWithin10Seconds( xml ) ).Groups );
+
+            // A group with no subgroups is saved as an empty element.
+            xml = "<UserMenu><UserMenuGroup DisplayName=\"Stock\" /></UserMenu>";
+            Assert.Empty( ( await LoadWithin10Seconds( xml ) ).Groups );
+        }
+
+        private static async Task<UserMenu> LoadWithin10Seconds( string xml )
+        {
             var load = Task.Run( () => UserMenu.Deserialize( xml ) );
             Assert.Same( load, await Task.WhenAny( load, Task.Delay( TimeSpan.FromSeconds( 10 ) ) ) );
-            Assert.Empty( ( await load ).Groups );
+            return await load;
         }
     }
 }
