@@ -81,7 +81,7 @@ namespace FunctionsManager.Menu
         /// Loads the bitmap as soon as a path is set, so a bad path fails in the setter, not at
         /// display time.
         /// </summary>
-        static void getImageFomPath( ref BitmapImage image, Uri pathToPic )
+        static void getImageFromPath( ref BitmapImage image, Uri pathToPic )
         {
             image = null;
             if ( pathToPic != null )
@@ -97,7 +97,7 @@ namespace FunctionsManager.Menu
             set
             {
                 pathToSmallPic = value;
-                getImageFomPath(ref imageSmall, value);
+                getImageFromPath(ref imageSmall, value);
             }
         }
 
@@ -108,7 +108,7 @@ namespace FunctionsManager.Menu
             set
             {
                 pathToLargePic = value;
-                getImageFomPath(ref imageLarge, value);
+                getImageFromPath(ref imageLarge, value);
             }
         }
 
