@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics.CodeAnalysis;
-using Utilities.MVVM;
 
 namespace FunctionsManager.Functions
 {

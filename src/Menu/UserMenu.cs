@@ -42,8 +42,7 @@ namespace FunctionsManager.Menu
             var function = FunctionManager.GetFunction( functionName );
             if ( function != null)
             {
-                UserMenuItem newItem = new UserMenuItem()
-                                       ;
+                UserMenuItem newItem = new UserMenuItem();
                 newItem.MenuFunction = function;
                 newItem.MenuItemType = itemType;
 
@@ -90,7 +89,7 @@ namespace FunctionsManager.Menu
             Groups.Clear();
 
             reader.MoveToContent();
-            if(reader.LocalName.Equals( "UserMenu" ) == true && !reader.IsEmptyElement )
+            if(reader.LocalName.Equals( "UserMenu" ) && !reader.IsEmptyElement )
             {
                 UserMenuGroup umg;        
                 do
